@@ -66,7 +66,7 @@ namespace TALDENO
             for (int i = 0; i < app.modules.Length; i++)
             {
                 cmbModule.Items.Add(app.modules[i].name);
-                if (app.modules[i].name == app.application.LastModuleName)
+                if (app.modules[i].name == app.application.LastModuleName.get())
                 {
                     // 最後に実行したモジュールを設定
                     cmbModule.SelectedIndex = i;
@@ -216,14 +216,14 @@ namespace TALDENO
 
 
             //適当にセットして実行
-            string moduleOld = Program.clsMngApp.application.LastModuleName;
+            string moduleOld = Program.clsMngApp.application.LastModuleName.get();
             // The last module and group names are set only long enough for the new ManageSetting
             // to load the chosen group and module, then put back, so opening a group in this
             // dialog does not change what the application remembers until a save.
-            string groupOld = Program.clsMngApp.application.LastGroupName;
+            string groupOld = Program.clsMngApp.application.LastGroupName.get();
             
-            Program.clsMngApp.application.LastGroupName = clsMngClone.group.fileName;
-            Program.clsMngApp.application.LastModuleName = cmbModule.Items[cmbModule.SelectedIndex].ToString();
+            Program.clsMngApp.application.LastGroupName.set(clsMngClone.group.fileName);
+            Program.clsMngApp.application.LastModuleName.set(cmbModule.Items[cmbModule.SelectedIndex].ToString());
 
             // Rebuilding the clone throws away the group read above and any unsaved edits; the
             // group is reloaded through LastGroupName instead.
@@ -232,8 +232,8 @@ namespace TALDENO
             // here; init also rebuilds the module list and labels from the new clone.
             init(Program.clsMngApp);
 
-            Program.clsMngApp.application.LastGroupName = groupOld;
-            Program.clsMngApp.application.LastModuleName = moduleOld;
+            Program.clsMngApp.application.LastGroupName.set(groupOld);
+            Program.clsMngApp.application.LastModuleName.set(moduleOld);
 
 
         }
@@ -380,8 +380,8 @@ namespace TALDENO
             // From here on Program.clsMng is this same clone object, not a copy, so later edits in
             // this dialog change the live settings directly until a new clone is made.
             Program.clsMng = this.clsMngClone;
-            Program.clsMngApp.application.LastGroupName = clsMngClone.group.fileName;
-            Program.clsMngApp.application.LastModuleName = cmbModule.Items[cmbModule.SelectedIndex].ToString();
+            Program.clsMngApp.application.LastGroupName.set(clsMngClone.group.fileName);
+            Program.clsMngApp.application.LastModuleName.set(cmbModule.Items[cmbModule.SelectedIndex].ToString());
             Program.clsMngApp.write<SettingApplicationW>(Program.clsMngApp.settingApplicationFilePath, Program.clsMngApp.application);
 
             //グループファイル名を文言化

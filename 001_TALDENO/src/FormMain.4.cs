@@ -16,10 +16,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using BsCrypto;
 using VelreTra;
 using VelreTra.BsDefine;
-using BsTCP;
 using ZenneLin;
 
 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 using VelreTra;
 using ZenneLin;
-using ZenneLin.CalteviaXmlUtility;
 
 namespace TALDENO
 {
@@ -174,6 +173,7 @@ namespace TALDENO
 
             // BrileVia classのインスタンスを初期化する
             ClsBrileVia = new BrileVia();
+            classEvneLor = new EvneLor();
 
             // テスト結果の結果格納用配列
             resultMatrix.WriteValue = new LabelResult[9, 2];

@@ -63,7 +63,12 @@ namespace ZenneLin
             LOG = 1,
             INFO = 2,
             WARN = 4,
-            ERROR = 8
+            ERROR = 8,
+            // The same bits under the names the callers also use; Fatal has no bit of its own.
+            Info = INFO,
+            Warn = WARN,
+            Error = ERROR,
+            Fatal = ERROR
         }
 
         private int intLevel;

@@ -1,0 +1,9 @@
+namespace TALDENO
+{
+    /// <summary>
+    /// パラメーターファイル
+    /// </summary>
+    public class SettingParameterW : SettingBaseTmp
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TALDENO
+{
+    /// <summary>
+    /// タイムアウトファイル
+    /// </summary>
+    public class SettingTimeoutW : SettingBaseTmp
+    {
+    }
+}
