@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace TALDENO.Tests
+{
+    public class MainWindowTests
+    {
+        private static string Text(Form form, string name)
+        {
+            return form.Controls.Find(name, true)[0].Text;
+        }
+
+        [Fact]
+        public void MainWindowShowsTheShippedSettings()
+        {
+            using (new Station())
+            {
+                Program.clsDebug = new FormDebug();
+                Program.clsMngApp = new ManageApplication(true);
+                Program.clsMngApp.LineNumber = "101";
+                Program.clsMng = new ManageSetting(Program.clsMngApp);
+
+                FormMain form = new FormMain();
+                form.Show();
+
+                Assert.Equal("M1_00.grp", Text(form, "lblGroupFile"));
+                Assert.Equal(Program.clsMng.group.CRC, Text(form, "lblCRCGroup"));
+                Assert.Equal("00.seq", Text(form, "lblSequenceFile"));
+                Assert.Equal(Program.clsMng.sequence.CRC, Text(form, "lblCRCSequence"));
+                Assert.Equal("PRODUCTION", Text(form, "lblTestMode"));
+                Assert.Equal("DLL", Text(form, "lblSignMode"));
+                Assert.Equal("---", Text(form, "lblCertificateMode"));
+                Assert.Equal("Comment.csv", Text(form, "lblCommentFile"));
+                Assert.Equal("101", Text(form, "lblLineNumber"));
+                Assert.Equal("TRACE COMMENT", Text(form, "lblComment"));
+                Assert.Equal("0", Text(form, "lblTestCountTotal"));
+                Assert.Equal("get macAddrss error.", Text(form, "lblMacAddressPC"));
+                Assert.Equal("127.0.0.5", Text(form, "lblSmtpFirst"));
+                form.Close();
+            }
+        }
+    }
+}
