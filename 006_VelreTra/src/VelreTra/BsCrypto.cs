@@ -17,8 +17,7 @@ namespace VelreTra
     {
         public enum EnumMechSha256RsaMode
         {
-            PKCS1,
-            PSS
+            PKCS1
         }
 
         private const int HSM_TIMEOUT = 10000;
