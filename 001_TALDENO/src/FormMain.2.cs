@@ -736,8 +736,9 @@ namespace TALDENO
 			// 記録文書送信
 			if( Program.clsMng.sequence.Sequence.SendData == false )
 			{
-				// When mailing is skipped, no label is set and no completion notice is sent to the
-				// device.
+				// When mailing is skipped, no completion notice is sent to the device.
+				OtherThreadSetResultLabelValue( arrayPosition, 0, TestResult.Skip );
+				OtherThreadSetResultLabelValue( arrayPosition, 1, TestResult.Skip );
 				OutputLogWithDateTime( "Send Data List skip." );
 			}
 			else if( Program.bsSystemStatus.TestingDiscript == TestingDiscript.Success )
