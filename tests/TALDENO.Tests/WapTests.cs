@@ -1,0 +1,75 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TALDENO.Tests
+{
+    /// <summary>
+    /// The access point status at load (GetWapName), with the stand-in of stubs/accesspoint up or down.
+    /// </summary>
+    public class WapTests
+    {
+        private static FormMain ShowMainWindow()
+        {
+            Program.clsDebug = new FormDebug();
+            Program.clsMngApp = new ManageApplication(true);
+            Program.clsMng = new ManageSetting(Program.clsMngApp);
+            FormMain form = new FormMain();
+            form.Show();
+            return form;
+        }
+
+        private static void AssertWap(FormMain form, string ssid, string channel, Color back, string entry)
+        {
+            Control lblSsid = form.Controls.Find("lblSsid", true)[0];
+            Control lblChannel = form.Controls.Find("lblChannel", true)[0];
+            Assert.Equal(ssid, lblSsid.Text);
+            Assert.Equal(channel, lblChannel.Text);
+            Assert.Equal(back, lblSsid.BackColor);
+            Assert.Equal(back, lblChannel.BackColor);
+            ComboBox cmbError = (ComboBox)form.Controls.Find("cmbError", true)[0];
+            Assert.Contains(entry + Environment.NewLine, cmbError.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void LoadShowsTheSsidAndChannelOfTheAccessPoint()
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(WapTests).Assembly.Location), "AccessPoint.exe");
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + ConfigurationManager.AppSettings["AP_IP_ADDRESS"] + " 80 Line3-AP 11");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            using (new Station())
+            using (Process accessPoint = Process.Start(start))
+            {
+                try
+                {
+                    accessPoint.StandardOutput.ReadLine();
+                    FormMain form = ShowMainWindow();
+                    AssertWap(form, "Line3-AP", "11", Color.White, "Get WAP status Success.");
+                    form.Close();
+                }
+                finally
+                {
+                    accessPoint.Kill();
+                    accessPoint.WaitForExit();
+                }
+            }
+        }
+
+        [Fact]
+        public void LoadGraysTheLabelsWhenNoAccessPointAnswers()
+        {
+            using (new Station())
+            {
+                FormMain form = ShowMainWindow();
+                AssertWap(form, "", "", Color.LightGray, "Not found WAP Or WAP connect timeout.");
+                form.Close();
+            }
+        }
+    }
+}
