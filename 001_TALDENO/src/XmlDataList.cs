@@ -207,7 +207,7 @@ namespace TALDENO
 			// The checksum starts from 0xFFFF and covers only the XML text. The blank lines and
 			// the crc element appended below are not included, so the reader must strip them
 			// before it verifies.
-			crc16.CalcurateCrc16(ref crc, System.Text.Encoding.UTF8.GetBytes(strXml), strXml.Length);
+			crc16.CalcurateCrc16(ref crc, System.Text.Encoding.UTF8.GetBytes(strXml), Encoding.UTF8.GetByteCount(strXml));
 			
 			// Two newlines separate the XML from the trailing crc element.
 			strXml = strXml + Environment.NewLine;
