@@ -15,13 +15,7 @@ namespace TALDENO.Tests
         {
             using (new Station())
             {
-                Program.clsDebug = new FormDebug();
-                Program.clsMngApp = new ManageApplication(true);
-                Program.clsMngApp.LineNumber = "101";
-                Program.clsMng = new ManageSetting(Program.clsMngApp);
-
-                FormMain form = new FormMain();
-                form.Show();
+                FormMain form = Station.OpenMainWindow();
 
                 Assert.Equal("M1_00.grp", Text(form, "lblGroupFile"));
                 Assert.Equal(Program.clsMng.group.CRC, Text(form, "lblCRCGroup"));

@@ -34,6 +34,20 @@ namespace TALDENO.Tests
         public string ApplicationFile => Path.Combine(Dir, "Setting", "Application", "Application.xml");
 
         /// <summary>
+        /// The main window over this station's settings, shown as Program.Main shows it.
+        /// </summary>
+        public static FormMain OpenMainWindow()
+        {
+            Program.clsDebug = new FormDebug();
+            Program.clsMngApp = new ManageApplication(true);
+            Program.clsMngApp.LineNumber = "101";
+            Program.clsMng = new ManageSetting(Program.clsMngApp);
+            FormMain form = new FormMain();
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
         /// Closes every message box that opens while action runs, so the code under test goes on.
         /// </summary>
         public static void AnswerMessageBoxes(Action action)

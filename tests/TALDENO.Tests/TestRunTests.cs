@@ -15,17 +15,6 @@ namespace TALDENO.Tests
     /// </summary>
     public class TestRunTests
     {
-        private static FormMain OpenMainWindow()
-        {
-            Program.clsDebug = new FormDebug();
-            Program.clsMngApp = new ManageApplication(true);
-            Program.clsMngApp.LineNumber = "101";
-            Program.clsMng = new ManageSetting(Program.clsMngApp);
-            FormMain form = new FormMain();
-            form.Show();
-            return form;
-        }
-
         private static string LogDir(Station station)
         {
             return Path.Combine(station.Dir, "Log", DateTime.Now.ToString("yyyyMMdd"));
@@ -61,7 +50,7 @@ namespace TALDENO.Tests
             {
                 using (Station station = new Station())
                 {
-                    FormMain form = OpenMainWindow();
+                    FormMain form = Station.OpenMainWindow();
                     form.btnStartTest_Click(null, EventArgs.Empty);
 
                     Assert.Equal("OK", Text(form, "lblResult"));
@@ -96,7 +85,7 @@ namespace TALDENO.Tests
         {
             using (Station station = new Station())
             {
-                FormMain form = OpenMainWindow();
+                FormMain form = Station.OpenMainWindow();
                 form.btnStartTest_Click(null, EventArgs.Empty);
 
                 Assert.Equal("ERROR", Text(form, "lblResult"));

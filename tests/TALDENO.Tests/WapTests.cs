@@ -14,16 +14,6 @@ namespace TALDENO.Tests
     /// </summary>
     public class WapTests
     {
-        private static FormMain ShowMainWindow()
-        {
-            Program.clsDebug = new FormDebug();
-            Program.clsMngApp = new ManageApplication(true);
-            Program.clsMng = new ManageSetting(Program.clsMngApp);
-            FormMain form = new FormMain();
-            form.Show();
-            return form;
-        }
-
         private static void AssertWap(FormMain form, string ssid, string channel, Color back, string entry)
         {
             Control lblSsid = form.Controls.Find("lblSsid", true)[0];
@@ -49,7 +39,7 @@ namespace TALDENO.Tests
                 try
                 {
                     accessPoint.StandardOutput.ReadLine();
-                    FormMain form = ShowMainWindow();
+                    FormMain form = Station.OpenMainWindow();
                     AssertWap(form, "Line3-AP", "11", Color.White, "Get WAP status Success.");
                     form.Close();
                 }
@@ -66,7 +56,7 @@ namespace TALDENO.Tests
         {
             using (new Station())
             {
-                FormMain form = ShowMainWindow();
+                FormMain form = Station.OpenMainWindow();
                 AssertWap(form, "", "", Color.LightGray, "Not found WAP Or WAP connect timeout.");
                 form.Close();
             }
