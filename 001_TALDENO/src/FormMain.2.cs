@@ -816,7 +816,7 @@ namespace TALDENO
 						// 不明な異常動作が発生した時は、シーケンスを異常終了する。 
 						SequenceError(arrayPosition, 0, "511");
 						OutputLogWithDateTime("send DataList2 error.");
-						OtherThreadSetResultLabelValue(arrayPosition, 0, TestResult.Error);
+						OtherThreadSetResultLabelValue(arrayPosition, 1, TestResult.Error);
 					}
 
 					// The record counts as delivered if at least one route succeeded. Only when

@@ -19,6 +19,7 @@ namespace TALDENO.Tests
             string output = Path.GetDirectoryName(typeof(Station).Assembly.Location);
             Dir = Path.Combine(Path.GetTempPath(), "taldeno-" + Guid.NewGuid().ToString("N"));
             CopyTree(Path.Combine(output, "Setting"), Path.Combine(Dir, "Setting"));
+            CopyTree(Path.Combine(output, "Schema"), Path.Combine(Dir, "Schema"));
             foreach (string file in new[] { "LineNumber.txt", "Message.txt", "Comment.csv", "ClientSearchString.txt", "SerialMaster.csv", "SignKey1.xml", "SignKey2.xml" })
             {
                 File.Copy(Path.Combine(output, file), Path.Combine(Dir, file));
