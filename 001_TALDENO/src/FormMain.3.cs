@@ -920,8 +920,8 @@ namespace TALDENO
 
                 System.Text.Encoding encoding = System.Text.Encoding.UTF8;
 
-                // The body goes only into a plain-text alternate view, so m.Body stays empty when
-                // logged below.
+                // The body goes only into a plain-text alternate view, so m.Body stays empty (null
+                // under Mono, so it is logged without ToString) when logged below.
                 System.Net.Mail.AlternateView alt = System.Net.Mail.AlternateView.CreateAlternateViewFromString(body, encoding, System.Net.Mime.MediaTypeNames.Text.Plain);
                 alt.TransferEncoding = System.Net.Mime.TransferEncoding.SevenBit;
 
@@ -930,7 +930,7 @@ namespace TALDENO
                 OutputLogWithDateTime("send DataList from=" + m.From.ToString());
                 OutputLogWithDateTime("send DataList to=" + m.To.ToString());
                 OutputLogWithDateTime("send DataList subject=" + m.Subject.ToString());
-                OutputLogWithDateTime("send DataList body=" + m.Body.ToString());
+                OutputLogWithDateTime("send DataList body=" + m.Body);
                 System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient();
 
                 sc.Host = smtp;
