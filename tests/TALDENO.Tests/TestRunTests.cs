@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using VelreTra;
 using Xunit;
 
@@ -33,11 +36,12 @@ namespace TALDENO.Tests
             return form.Controls.Find(name, true)[0].Text;
         }
 
-        [Fact]
-        public void FullRunAgainstTheDevicePassesAndIsLogged()
+        /// <summary>
+        /// The device stand-in, its printed lines gathered in device.
+        /// </summary>
+        private static Process StartDevice(List<string> device)
         {
             string output = Path.GetDirectoryName(typeof(TestRunTests).Assembly.Location);
-            List<string> device = new List<string>();
             Process process = Process.Start(new ProcessStartInfo("mono", "Device.exe Device.txt key1=SignKey1.xml key2=SignKey2.xml")
             {
                 WorkingDirectory = output,
@@ -46,6 +50,14 @@ namespace TALDENO.Tests
             });
             process.OutputDataReceived += (s, e) => { lock (device) device.Add(e.Data); };
             process.BeginOutputReadLine();
+            return process;
+        }
+
+        [Fact]
+        public void FullRunAgainstTheDevicePassesAndIsLogged()
+        {
+            List<string> device = new List<string>();
+            Process process = StartDevice(device);
             try
             {
                 using (Station station = new Station())
@@ -78,6 +90,147 @@ namespace TALDENO.Tests
             {
                 process.Kill();
             }
+        }
+
+        /// <summary>
+        /// An SMTP server (Debian's python3-aiosmtpd) on address:25 that keeps each mail under dir/new.
+        /// </summary>
+        private static Process StartMailServer(string address, string dir)
+        {
+            Process process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-m aiosmtpd -n -l " + address + ":25 -c aiosmtpd.handlers.Mailbox " + dir) { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try { new TcpClient(address, 25).Close(); break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            return process;
+        }
+
+        /// <summary>
+        /// The bodies of the mails the server on dir holds: each from its XML declaration on.
+        /// </summary>
+        private static string[] Mails(string dir)
+        {
+            return Directory.GetFiles(Path.Combine(dir, "new")).Select(File.ReadAllText).Select(m => m.Substring(m.IndexOf("<?xml"))).ToArray();
+        }
+
+        /// <summary>
+        /// The two cells of the data list row (Route1, Route2).
+        /// </summary>
+        private static string[] MailCells(FormMain form)
+        {
+            TableLayoutPanel table = (TableLayoutPanel)form.Controls.Find("tlpResultStatus", true)[0];
+            return new[] { table.GetControlFromPosition(2, 9).Text, table.GetControlFromPosition(3, 9).Text };
+        }
+
+        [Fact]
+        public void FullRunMailsTheValidDataListOverBothRoutes()
+        {
+            List<string> device = new List<string>();
+            Process process = StartDevice(device);
+            using (Station station = new Station())
+            {
+                Process mail1 = StartMailServer("127.0.0.5", Path.Combine(station.Dir, "mail1"));
+                Process mail2 = StartMailServer("127.0.0.6", Path.Combine(station.Dir, "mail2"));
+                try
+                {
+                    FormMain form = Station.OpenMainWindow();
+                    Program.clsMng.sequence.Sequence.SendData = true;
+                    form.btnStartTest_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("OK", Text(form, "lblResult"));
+                    Assert.Equal(new[] { "OK", "OK" }, MailCells(form));
+                    string body = Mails(Path.Combine(station.Dir, "mail1")).Single();
+                    Assert.Equal(body, Mails(Path.Combine(station.Dir, "mail2")).Single());
+
+                    XmlDocument doc = new XmlDocument();
+                    doc.LoadXml(body);
+                    foreach (string xsd in new[] { "cardboard", "product", "manufacturer" }) doc.Schemas.Add(null, Path.Combine(station.Dir, "Schema", xsd + ".xsd"));
+                    doc.Validate((s, e) => Assert.Fail(e.Message));
+                    Assert.Equal("JPN00100000|0123456789ABCDEF|JPN|101|TALDENO|" + Environment.MachineName + "|TRACE COMMENT#" + DateTime.Now.ToString("yyyy/MM/dd"),
+                        string.Join("|", new[] { "prd:serialNumber", "prd:deviceid", "prd:systemMenuRegion", "npe:lineNumber", "npe:testerName", "npe:jigId", "npe:comment" }.Select(n => doc.GetElementsByTagName(n)[0].InnerText)));
+                    Assert.Contains("prd:nupVersion=\"35\" prd:cupVersion=\"11.2.0-35J\"", body);
+                    Assert.Contains("prd:titleid=\"000400000F700000\" prd:productCode=\"CTR-N-HXXJ\" prd:ciaVersion=\"0\"", body);
+                    Assert.Equal(2, doc.GetElementsByTagName("prd:application").Count);
+                    Assert.Contains("prd:name=\"WIFI\" prd:macAddress=\"0A1B2C3D4E60\"", body);
+                    form.Close();
+                }
+                finally
+                {
+                    mail1.Kill();
+                    mail2.Kill();
+                    process.Kill();
+                }
+            }
+            lock (device) Assert.Contains("notice=00", device);
+        }
+
+        [Fact]
+        public void OneRouteDownStillPassesAndBothDownFailsWithNotice1()
+        {
+            List<string> device = new List<string>();
+            Process process = StartDevice(device);
+            using (Station station = new Station())
+            {
+                Process mail1 = StartMailServer("127.0.0.5", Path.Combine(station.Dir, "mail1"));
+                try
+                {
+                    FormMain form = Station.OpenMainWindow();
+                    Program.clsMng.sequence.Sequence.SendData = true;
+                    form.btnStartTest_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("OK", Text(form, "lblResult"));
+                    Assert.Equal(new[] { "OK", "ERROR" }, MailCells(form));
+                    Assert.Contains("95080511", SummaryRow(station));
+                    Assert.Single(Mails(Path.Combine(station.Dir, "mail1")));
+                    lock (device) Assert.Equal("notice=00", device.Last(l => l != null && l.StartsWith("notice=")));
+
+                    mail1.Kill();
+                    mail1.WaitForExit();
+                    form.btnStartTest_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("NG", Text(form, "lblResult"));
+                    Assert.Equal(new[] { "ERROR", "ERROR" }, MailCells(form));
+                    Assert.Equal(2, SummaryRow(station).Count(c => c == "95080511"));
+                    lock (device) Assert.Equal("notice=01", device.Last(l => l != null && l.StartsWith("notice=")));
+                    form.Close();
+                }
+                finally
+                {
+                    if (!mail1.HasExited) mail1.Kill();
+                    process.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void MissingSchemaFailsTheMailRowWith999AndSendsNothing()
+        {
+            List<string> device = new List<string>();
+            Process process = StartDevice(device);
+            using (Station station = new Station())
+            {
+                Process mail1 = StartMailServer("127.0.0.5", Path.Combine(station.Dir, "mail1"));
+                try
+                {
+                    File.Delete(Path.Combine(station.Dir, "Schema", "product.xsd"));
+                    FormMain form = Station.OpenMainWindow();
+                    Program.clsMng.sequence.Sequence.SendData = true;
+                    form.btnStartTest_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("NG", Text(form, "lblResult"));
+                    Assert.Equal(new[] { "NG", "NG" }, MailCells(form));
+                    Assert.Equal("95080999", SummaryRow(station)[22]);
+                    Assert.Empty(Mails(Path.Combine(station.Dir, "mail1")));
+                    form.Close();
+                }
+                finally
+                {
+                    mail1.Kill();
+                    process.Kill();
+                }
+            }
+            lock (device) Assert.DoesNotContain(device, l => l != null && l.StartsWith("notice="));
         }
 
         [Fact]
