@@ -539,6 +539,7 @@ namespace TALDENO
             this.btnTimeOut.ForeColor = System.Drawing.SystemColors.ControlText;
             this.btnTimeOut.Name = "btnTimeOut";
             this.btnTimeOut.UseVisualStyleBackColor = true;
+            this.btnTimeOut.Click += new System.EventHandler(this.btnTimeOut_Click);
             // 
             // btnFileOpenTimeOut
             // 
@@ -550,6 +551,7 @@ namespace TALDENO
             this.btnFileOpenTimeOut.ForeColor = System.Drawing.Color.Black;
             this.btnFileOpenTimeOut.Name = "btnFileOpenTimeOut";
             this.btnFileOpenTimeOut.UseVisualStyleBackColor = true;
+            this.btnFileOpenTimeOut.Click += new System.EventHandler(this.btnFileOpenTimeout_Click);
             // 
             // panel3
             // 
