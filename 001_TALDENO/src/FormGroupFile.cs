@@ -402,13 +402,13 @@ namespace TALDENO
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.InitialDirectory = Program.clsMngApp.settingGroupFilesDir;
             string modulePrefix = "";
-            if (extension == "group")
+            if (extension == Program.clsMngApp.extensionGroup)
             {
                 modulePrefix = Program.clsMngApp.GetModulePrefix();
             }
             // The filter has two entries, the given extension and all files; only group files are
-            // narrowed to the module prefix, for example a prefix "A" and extension "group" give
-            // "A*.group".
+            // narrowed to the module prefix, for example a prefix "A" and the group extension "grp" give
+            // "A*.grp".
             openFileDialog1.Filter = modulePrefix + "*." + extension + "|" + modulePrefix + "*." + extension + "|*.*|*.*";
 
             openFileDialog1.RestoreDirectory = true;
