@@ -1,17 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using VelreTra;
 using Xunit;
+using ZenneLin;
 
 namespace TALDENO.Tests
 {
     /// <summary>
     /// Start Test as the operator presses it: FormMain.btnStartTest_Click against the device
-    /// stand-in (stubs/device), or with no device at all.
+    /// stand-in (stubs/device) and the HSM stand-in (stubs/hsm), or with no device at all.
     /// </summary>
     public class TestRunTests
     {
@@ -33,19 +37,28 @@ namespace TALDENO.Tests
             return form.Controls.Find(name, true)[0].Text;
         }
 
-        [Fact]
-        public void FullRunAgainstTheDevicePassesAndIsLogged()
+        /// <summary>
+        /// Starts a stand-in of the test output folder; its output lines are collected in lines.
+        /// </summary>
+        private static Process StartStandIn(string arguments, List<string> lines)
         {
             string output = Path.GetDirectoryName(typeof(TestRunTests).Assembly.Location);
-            List<string> device = new List<string>();
-            Process process = Process.Start(new ProcessStartInfo("mono", "Device.exe Device.txt key1=SignKey1.xml key2=SignKey2.xml")
+            Process process = Process.Start(new ProcessStartInfo("mono", arguments)
             {
                 WorkingDirectory = output,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
-            process.OutputDataReceived += (s, e) => { lock (device) device.Add(e.Data); };
+            process.OutputDataReceived += (s, e) => { lock (lines) lines.Add(e.Data); };
             process.BeginOutputReadLine();
+            return process;
+        }
+
+        [Fact]
+        public void FullRunAgainstTheDevicePassesAndIsLogged()
+        {
+            List<string> device = new List<string>();
+            Process process = StartStandIn("Device.exe Device.txt key1=SignKey1.xml key2=SignKey2.xml", device);
             try
             {
                 using (Station station = new Station())
@@ -77,6 +90,134 @@ namespace TALDENO.Tests
             finally
             {
                 process.Kill();
+            }
+        }
+
+        /// <summary>
+        /// Sets a value of the test's config file and reads the settings again.
+        /// </summary>
+        private static void SetAppSetting(string key, string value)
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings[key].Value = value;
+            config.Save();
+            ConfigurationManager.RefreshSection("appSettings");
+            // Mono's RefreshSection does nothing; its config system reads the file again once it
+            // has dropped the configuration it keeps
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            system?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(system, null);
+        }
+
+        /// <summary>
+        /// A self-signed certificate of subject "CN=...", made by openssl (Mono's CertificateRequest
+        /// throws PlatformNotSupportedException).
+        /// </summary>
+        private static X509Certificate2 Certificate(string subject)
+        {
+            string file = Path.GetTempFileName();
+            Process.Start(new ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -outform DER -subj \"/" + subject + "\" -keyout \"" + file + ".key\" -out \"" + file + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardError = true,
+            }).WaitForExit();
+            X509Certificate2 certificate = new X509Certificate2(File.ReadAllBytes(file));
+            File.Delete(file);
+            File.Delete(file + ".key");
+            return certificate;
+        }
+
+        /// <summary>
+        /// Adds the certificate to the current user's store, or takes it out again.
+        /// </summary>
+        private static void Store(X509Certificate2 certificate, bool add)
+        {
+            X509Store store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite);
+            if (add) store.Add(certificate); else store.Remove(certificate);
+            store.Close();
+        }
+
+        [Theory]
+        [InlineData("SERVER")]
+        [InlineData("CLIENT")]
+        public void FullRunSignedByTheHsmPasses(string certificateMode)
+        {
+            Uri hsmUri = new Uri(ConfigurationSettings.AppSettings["HSM_SERVER_URI"]);
+            // the subject holds the search text of the shipped ClientSearchString.txt
+            X509Certificate2 certificate = Certificate("CN=TALDENO Station");
+            List<string> device = new List<string>();
+            List<string> hsm = new List<string>();
+            Process deviceProcess = StartStandIn("Device.exe Device.txt key1=SignKey1.xml key2=SignKey2.xml", device);
+            Process hsmProcess = StartStandIn("Hsm.exe " + hsmUri.Host + " " + hsmUri.Port + " line3-key1=SignKey1.xml line3-key2=SignKey2.xml", hsm);
+            string oldMode = ConfigurationSettings.AppSettings["CERTIFICATE_MODE"];
+            SetAppSetting("CERTIFICATE_MODE", certificateMode);
+            if (certificateMode == "CLIENT") Store(certificate, true);
+            try
+            {
+                using (Station station = new Station())
+                {
+                    string system = Path.Combine(station.Dir, "Setting", "CN", "00.sys");
+                    File.WriteAllText(system, File.ReadAllText(system).Replace("<value>dll</value>", "<value>line3</value>"));
+                    FormMain form = Station.OpenMainWindow();
+                    Assert.Equal("HSM-LINE3", Text(form, "lblSignMode"));
+                    Assert.Equal(certificateMode, Text(form, "lblCertificateMode"));
+                    form.btnStartTest_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("OK", Text(form, "lblResult"));
+                    form.Close();
+                }
+                lock (device)
+                {
+                    Assert.Contains("verify1=OK", device);
+                    Assert.Contains("verify2=OK", device);
+                }
+                lock (hsm)
+                {
+                    Assert.Contains("POST /sign?key=line3-key1&mech=PKCS1 -> 200", hsm);
+                    Assert.Contains("POST /sign?key=line3-key2&mech=PKCS1 -> 200", hsm);
+                }
+            }
+            finally
+            {
+                if (certificateMode == "CLIENT") Store(certificate, false);
+                SetAppSetting("CERTIFICATE_MODE", oldMode);
+                hsmProcess.Kill();
+                deviceProcess.Kill();
+            }
+        }
+
+        [Fact]
+        public void ClientModeFindsTheCertificatesThatHoldTheSearchText()
+        {
+            using (new Station())
+            {
+                string search = new BrileVia().ReadFile(Properties.Resources.CLIENT_SEARCH_STRING_FILE);
+                X509Certificate2 first = Certificate(search);
+                X509Certificate2 second = Certificate(search + " 2");
+                BsCrypto bsCrypto = new BsCrypto();
+                string[] subjects;
+                Assert.False(bsCrypto.GetCertificate(search, out subjects));
+                Assert.Empty(subjects);
+                Store(first, true);
+                try
+                {
+                    Assert.True(bsCrypto.GetCertificate(search, out subjects));
+                    Assert.Equal(new[] { search }, subjects);
+                    Store(second, true);
+                    try
+                    {
+                        Assert.True(bsCrypto.GetCertificate(search, out subjects));
+                        Assert.Equal(2, subjects.Length);
+                    }
+                    finally
+                    {
+                        Store(second, false);
+                    }
+                }
+                finally
+                {
+                    Store(first, false);
+                }
             }
         }
 
