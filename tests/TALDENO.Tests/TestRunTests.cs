@@ -150,10 +150,10 @@ namespace TALDENO.Tests
             Process deviceProcess = StartStandIn("Device.exe Device.txt key1=SignKey1.xml key2=SignKey2.xml", device);
             Process hsmProcess = StartStandIn("Hsm.exe " + hsmUri.Host + " " + hsmUri.Port + " line3-key1=SignKey1.xml line3-key2=SignKey2.xml", hsm);
             string oldMode = ConfigurationSettings.AppSettings["CERTIFICATE_MODE"];
-            SetAppSetting("CERTIFICATE_MODE", certificateMode);
-            if (certificateMode == "CLIENT") Store(certificate, true);
             try
             {
+                SetAppSetting("CERTIFICATE_MODE", certificateMode);
+                if (certificateMode == "CLIENT") Store(certificate, true);
                 using (Station station = new Station())
                 {
                     string system = Path.Combine(station.Dir, "Setting", "CN", "00.sys");
