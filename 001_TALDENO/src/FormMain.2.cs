@@ -422,7 +422,7 @@ namespace TALDENO
                                     SequenceError(arrayPosition, 0, "409");
                                     OutputLogWithDateTime("signature class local Sign2 error.");
                                     tResultSet.ChannelResult = TestResult.Error;
-                                    OtherThreadSetResultLabelValue(arrayPosition, 0, TestResult.Error);
+                                    OtherThreadSetResultLabelValue(arrayPosition, 1, TestResult.Error);
                                     Program.bsSystemStatus.TestingDiscript = TestingDiscript.Failure;
                                 }
                             }
@@ -502,7 +502,7 @@ namespace TALDENO
                                             {
                                                 SequenceError(arrayPosition, 0, "409");
                                                 OutputLogWithDateTime("signature class Client Sign2 empty.");
-                                                OtherThreadSetResultLabelValue(arrayPosition, 0, TestResult.Fail);
+                                                OtherThreadSetResultLabelValue(arrayPosition, 1, TestResult.Fail);
                                                 Program.bsSystemStatus.TestingDiscript = TestingDiscript.Failure;
                                             }
                                         }
@@ -511,7 +511,7 @@ namespace TALDENO
                                             SequenceError(arrayPosition, 0, "409");
                                             OutputLogWithDateTime("signature class Client Sign2 error.");
                                             tResultSet.ChannelResult = TestResult.Error;
-                                            OtherThreadSetResultLabelValue(arrayPosition, 0, TestResult.Error);
+                                            OtherThreadSetResultLabelValue(arrayPosition, 1, TestResult.Error);
                                             Program.bsSystemStatus.TestingDiscript = TestingDiscript.Failure;
                                         }
                                     }
@@ -616,7 +616,7 @@ namespace TALDENO
                                         SequenceError(arrayPosition, 0, "409");
                                         OutputLogWithDateTime("signature class Server Sign2 error.");
                                         tResultSet.ChannelResult = TestResult.Error;
-                                        OtherThreadSetResultLabelValue(arrayPosition, 0, TestResult.Error);
+                                        OtherThreadSetResultLabelValue(arrayPosition, 1, TestResult.Error);
                                         Program.bsSystemStatus.TestingDiscript = TestingDiscript.Failure;
                                     }
                                 }

@@ -127,12 +127,12 @@ namespace TALDENO.Tests
         }
 
         /// <summary>
-        /// The two cells of the data list row (Route1, Route2).
+        /// The two cells of a result row, e.g. 6 signing (Key1, Key2) or 9 data list (Route1, Route2).
         /// </summary>
-        private static string[] MailCells(FormMain form)
+        private static string[] Cells(FormMain form, int row)
         {
             TableLayoutPanel table = (TableLayoutPanel)form.Controls.Find("tlpResultStatus", true)[0];
-            return new[] { table.GetControlFromPosition(2, 9).Text, table.GetControlFromPosition(3, 9).Text };
+            return new[] { table.GetControlFromPosition(2, row).Text, table.GetControlFromPosition(3, row).Text };
         }
 
         [Fact]
@@ -151,7 +151,7 @@ namespace TALDENO.Tests
                     form.btnStartTest_Click(null, EventArgs.Empty);
 
                     Assert.Equal("OK", Text(form, "lblResult"));
-                    Assert.Equal(new[] { "OK", "OK" }, MailCells(form));
+                    Assert.Equal(new[] { "OK", "OK" }, Cells(form, 9));
                     string body = Mails(Path.Combine(station.Dir, "mail1")).Single();
                     Assert.Equal(body, Mails(Path.Combine(station.Dir, "mail2")).Single());
 
@@ -192,7 +192,7 @@ namespace TALDENO.Tests
                     form.btnStartTest_Click(null, EventArgs.Empty);
 
                     Assert.Equal("OK", Text(form, "lblResult"));
-                    Assert.Equal(new[] { "OK", "ERROR" }, MailCells(form));
+                    Assert.Equal(new[] { "OK", "ERROR" }, Cells(form, 9));
                     Assert.Contains("95080511", SummaryRow(station));
                     Assert.Single(Mails(Path.Combine(station.Dir, "mail1")));
                     lock (device) Assert.Equal("notice=00", device.Last(l => l != null && l.StartsWith("notice=")));
@@ -202,7 +202,7 @@ namespace TALDENO.Tests
                     form.btnStartTest_Click(null, EventArgs.Empty);
 
                     Assert.Equal("NG", Text(form, "lblResult"));
-                    Assert.Equal(new[] { "ERROR", "ERROR" }, MailCells(form));
+                    Assert.Equal(new[] { "ERROR", "ERROR" }, Cells(form, 9));
                     Assert.Equal(2, SummaryRow(station).Count(c => c == "95080511"));
                     lock (device) Assert.Equal("notice=01", device.Last(l => l != null && l.StartsWith("notice=")));
                     form.Close();
@@ -231,7 +231,7 @@ namespace TALDENO.Tests
                     form.btnStartTest_Click(null, EventArgs.Empty);
 
                     Assert.Equal("NG", Text(form, "lblResult"));
-                    Assert.Equal(new[] { "NG", "NG" }, MailCells(form));
+                    Assert.Equal(new[] { "NG", "NG" }, Cells(form, 9));
                     Assert.Equal("95080999", SummaryRow(station)[22]);
                     Assert.Empty(Mails(Path.Combine(station.Dir, "mail1")));
                     form.Close();
@@ -333,6 +333,36 @@ namespace TALDENO.Tests
             {
                 if (certificateMode == "CLIENT") Store(certificate, false);
                 SetAppSetting("CERTIFICATE_MODE", oldMode);
+                hsmProcess.Kill();
+                deviceProcess.Kill();
+            }
+        }
+
+        [Fact]
+        public void KeyLabelTheHsmDoesNotHoldFailsTheSecondKeyOnly()
+        {
+            Uri hsmUri = new Uri(ConfigurationSettings.AppSettings["HSM_SERVER_URI"]);
+            List<string> device = new List<string>();
+            List<string> hsm = new List<string>();
+            Process deviceProcess = StartDevice(device);
+            Process hsmProcess = StartStandIn("Hsm.exe " + hsmUri.Host + " " + hsmUri.Port + " line3-key1=SignKey1.xml", hsm);
+            try
+            {
+                using (Station station = new Station())
+                {
+                    FormMain form = Station.OpenMainWindow();
+                    Program.clsMng.system.signKeyName.set("line3");
+                    form.btnStartTest_Click(null, EventArgs.Empty);
+
+                    Assert.Equal("ERROR", Text(form, "lblResult"));
+                    Assert.Equal(new[] { "OK", "ERROR" }, Cells(form, 6));
+                    Assert.Equal("95050409", SummaryRow(station)[22]);
+                    form.Close();
+                }
+                lock (hsm) Assert.Contains("POST /sign?key=line3-key2&mech=PKCS1 -> 404", hsm);
+            }
+            finally
+            {
                 hsmProcess.Kill();
                 deviceProcess.Kill();
             }
