@@ -65,6 +65,16 @@ namespace TALDENO.Tests
             return StartStandIn("Device.exe Device.txt key1=SignKey1.xml key2=SignKey2.xml", device);
         }
 
+        /// <summary>
+        /// The HSM stand-in on the host and port of HSM_SERVER_URI, holding the given label=keyfile
+        /// keys, its printed requests gathered in hsm.
+        /// </summary>
+        private static Process StartHsm(string keys, List<string> hsm)
+        {
+            Uri hsmUri = new Uri(ConfigurationSettings.AppSettings["HSM_SERVER_URI"]);
+            return StartStandIn("Hsm.exe " + hsmUri.Host + " " + hsmUri.Port + " " + keys, hsm);
+        }
+
         [Fact]
         public void FullRunAgainstTheDevicePassesAndIsLogged()
         {
@@ -294,13 +304,12 @@ namespace TALDENO.Tests
         [InlineData("CLIENT")]
         public void FullRunSignedByTheHsmPasses(string certificateMode)
         {
-            Uri hsmUri = new Uri(ConfigurationSettings.AppSettings["HSM_SERVER_URI"]);
             // the subject holds the search text of the shipped ClientSearchString.txt
             X509Certificate2 certificate = Certificate("CN=TALDENO Station");
             List<string> device = new List<string>();
             List<string> hsm = new List<string>();
             Process deviceProcess = StartDevice(device);
-            Process hsmProcess = StartStandIn("Hsm.exe " + hsmUri.Host + " " + hsmUri.Port + " line3-key1=SignKey1.xml line3-key2=SignKey2.xml", hsm);
+            Process hsmProcess = StartHsm("line3-key1=SignKey1.xml line3-key2=SignKey2.xml", hsm);
             string oldMode = ConfigurationSettings.AppSettings["CERTIFICATE_MODE"];
             try
             {
@@ -341,11 +350,10 @@ namespace TALDENO.Tests
         [Fact]
         public void KeyLabelTheHsmDoesNotHoldFailsTheSecondKeyOnly()
         {
-            Uri hsmUri = new Uri(ConfigurationSettings.AppSettings["HSM_SERVER_URI"]);
             List<string> device = new List<string>();
             List<string> hsm = new List<string>();
             Process deviceProcess = StartDevice(device);
-            Process hsmProcess = StartStandIn("Hsm.exe " + hsmUri.Host + " " + hsmUri.Port + " line3-key1=SignKey1.xml", hsm);
+            Process hsmProcess = StartHsm("line3-key1=SignKey1.xml", hsm);
             try
             {
                 using (Station station = new Station())
