@@ -333,7 +333,18 @@ namespace TALDENO
                     }
                 }
                 // HTMLデータを取得
-                bs = wc.DownloadData(link);
+                // A page with no frame line leaves the link empty; that and a failed download
+                // end as an error, as a failed first download does.
+                try
+                {
+                    bs = wc.DownloadData(link);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("エラー:{0}", ex.Message);
+                    _status = -1;
+                    return;
+                }
                 resHtml = ec.GetString(bs);
 
                 // 情報うち、「無線回線」と「無線チャンネル」の部分を取得

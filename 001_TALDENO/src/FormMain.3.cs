@@ -803,9 +803,9 @@ namespace TALDENO
 
             if (send_check == BsDefine.EnumResultStatusCode_BS_F_W.Success)
             {
-                // Substring here throws on a payload shorter than two characters, unlike the
-                // length check used elsewhere. A non-"00" result fails without a sequence error.
-                if (responseData.Substring(0, 2) == "00")
+                // A payload shorter than two characters fails, as the length check used
+                // elsewhere. A non-"00" result fails without a sequence error.
+                if (!(responseData.Length < 2 || responseData.Substring(0, 2) != "00"))
                 {
                     rtnCls = true;
                 }
@@ -931,15 +931,16 @@ namespace TALDENO
                 OutputLogWithDateTime("send DataList to=" + m.To.ToString());
                 OutputLogWithDateTime("send DataList subject=" + m.Subject.ToString());
                 OutputLogWithDateTime("send DataList body=" + m.Body);
-                System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient();
+                using (System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient())
+                {
+                    sc.Host = smtp;
+                    // A negative timeout keeps the SmtpClient default; 0 or more overrides it in
+                    // milliseconds.
+                    if (timeout > -1) sc.Timeout = timeout;
+                    OutputLogWithDateTime("send DataList smtp timeout(ms)=" + sc.Timeout.ToString());
 
-                sc.Host = smtp;
-                // A negative timeout keeps the SmtpClient default; 0 or more overrides it in
-                // milliseconds.
-                if (timeout > -1) sc.Timeout = timeout;
-                OutputLogWithDateTime("send DataList smtp timeout(ms)=" + sc.Timeout.ToString());
-
-                sc.Send(m);
+                    sc.Send(m);
+                }
 
                 rtn = true;
             }

@@ -29,6 +29,7 @@ namespace TALDENO
         {
             Form frmAbout = new FormAbout();
             frmAbout.ShowDialog();
+            frmAbout.Dispose();
         }
 
         private void btnTestStop_Click(object sender, EventArgs e)
@@ -44,6 +45,7 @@ namespace TALDENO
         {
             Form frmSetting = new FormSetting();
             frmSetting.ShowDialog();
+            frmSetting.Dispose();
 
             // 測定フォームの再描写を行う
             UpdateFormLabels();
@@ -240,8 +242,9 @@ namespace TALDENO
 			//UIスレッド以外からの呼び出し
 			if (this.InvokeRequired){
 				DelegateNextFlasherLabelFlash com = new DelegateNextFlasherLabelFlash(NextFlasherLabelFlash);
-				IAsyncResult ar = com.BeginInvoke(ref flashPos,null, null);
-				com.EndInvoke(ref flashPos,ar);
+				object[] args = new object[] { flashPos };
+				this.Invoke(com, args);
+				flashPos = (int)args[0];
                 
 			}else{
 				NextFlasherLabelFlash(ref flashPos);
@@ -360,9 +363,9 @@ namespace TALDENO
             lblPromptBarcode.Visible = false;
             pnlBarcode.Visible = false;
 
-            // A barcode counts as loaded only when characters were collected. This is true even
-            // after a quit, because the quit branch does not clear the buffer.
-            if (BarcodeStrings.Length > 0) isOk = true;
+            // A barcode counts as loaded only when KeyPress accepted the collected characters,
+            // which ends barcode mode; after a quit, characters still in the buffer do not count.
+            if (IsBarcodeMode == false && BarcodeStrings.Length > 0) isOk = true;
 
             return isOk;
         }
@@ -405,7 +408,8 @@ namespace TALDENO
 
 		
 		/// <summary>
-		/// Any sign key name other than "dll" means HSM mode. In that case CERTIFICATE_MODE
+		/// Any sign key name other than "dll", compared without regard to case as the sign mode
+		/// label shows it, means HSM mode. In that case CERTIFICATE_MODE
 		/// "CLIENT", compared without regard to case, selects the client mode, and any other value
 		/// selects the API mode.
 		/// </summary>
@@ -414,7 +418,7 @@ namespace TALDENO
 			
 			BsDefine.EnumSignMode mode = BsDefine.EnumSignMode.DLL;
 			
-			if ( Program.clsMng.system.GetSignKeyNameString() == "dll" ) {
+			if ( Program.clsMng.system.GetSignKeyNameString().ToUpper() == "DLL" ) {
 				mode = BsDefine.EnumSignMode.DLL;
 			}else {
 			    if ( ConfigurationSettings.AppSettings["CERTIFICATE_MODE"].ToUpper() == "CLIENT" ) {

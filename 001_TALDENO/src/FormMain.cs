@@ -183,11 +183,12 @@ namespace TALDENO
             // 画面カラーを変更する場合
             try
             {
-                // AppSettings yields null when the key is absent and FromHtml throws on text it
-                // cannot parse as a color; either way the catch below logs it and falls back to
-                // the default screen color, so a bad config value never stops the form from
-                // opening.
+                // AppSettings yields null when the key is absent, and FromHtml gives an empty
+                // color for that or an empty value and throws on text it cannot parse as a color;
+                // each falls back to the default screen color (the catch below logs the last), so
+                // a bad config value never stops the form from opening.
                 ScreenColor = ColorTranslator.FromHtml(System.Configuration.ConfigurationSettings.AppSettings["ScreenColor"]);
+                if (ScreenColor.IsEmpty) ScreenColor = ColorTranslator.FromHtml(SCREEN_DEFAULT_COLOR);
             }
             catch (Exception e)
             {

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Windows.Forms;
+using VelreTra.BsDefine;
 using Xunit;
 
 namespace TALDENO.Tests
@@ -30,6 +32,21 @@ namespace TALDENO.Tests
                 Assert.Equal("0", Text(form, "lblTestCountTotal"));
                 Assert.Equal("get macAddrss error.", Text(form, "lblMacAddressPC"));
                 Assert.Equal("127.0.0.5", Text(form, "lblSmtpFirst"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SignKeyNameDllInAnyCaseSignsLocally()
+        {
+            using (Station station = new Station())
+            {
+                string system = Path.Combine(station.Dir, "Setting", "CN", "00.sys");
+                File.WriteAllText(system, File.ReadAllText(system).Replace("<value>dll</value>", "<value>Dll</value>"));
+                FormMain form = Station.OpenMainWindow();
+
+                Assert.Equal("DLL", Text(form, "lblSignMode"));
+                Assert.Equal(EnumSignMode.DLL, FormMain.getSignMode());
                 form.Close();
             }
         }

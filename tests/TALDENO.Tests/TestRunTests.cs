@@ -85,10 +85,18 @@ namespace TALDENO.Tests
                 using (Station station = new Station())
                 {
                     FormMain form = Station.OpenMainWindow();
+                    // the busy lamps are stepped on the window's own thread
+                    List<bool> lampStepsOffThread = new List<bool>();
+                    form.Controls.Find("lblFlasher01", true)[0].BackColorChanged += (s, e) => { lock (lampStepsOffThread) lampStepsOffThread.Add(form.InvokeRequired); };
                     form.btnStartTest_Click(null, EventArgs.Empty);
 
                     Assert.Equal("OK", Text(form, "lblResult"));
                     Assert.Equal("1", Text(form, "lblTestCountOK"));
+                    lock (lampStepsOffThread)
+                    {
+                        Assert.NotEmpty(lampStepsOffThread);
+                        Assert.DoesNotContain(true, lampStepsOffThread);
+                    }
                     SettingApplicationW saved = Program.clsMngApp.read<SettingApplicationW>(Program.clsMngApp.settingApplicationFilePath);
                     Assert.Equal(1, saved.ExecuteTestCount.TOTAL);
                     Assert.Equal(1, saved.ExecuteTestCount.OK);

@@ -4,6 +4,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +62,37 @@ namespace TALDENO.Tests
                 FormMain form = Station.OpenMainWindow();
                 AssertWap(form, "", "", Color.LightGray, "Not found WAP Or WAP connect timeout.");
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void LoadGraysTheLabelsWhenTheStatusPageHasNoFrame()
+        {
+            TcpListener accessPoint = new TcpListener(IPAddress.Parse(ConfigurationManager.AppSettings["AP_IP_ADDRESS"]), 80);
+            accessPoint.Start();
+            // answers the first request with a page that holds no frame line
+            accessPoint.AcceptTcpClientAsync().ContinueWith(t =>
+            {
+                using (TcpClient client = t.Result)
+                {
+                    NetworkStream stream = client.GetStream();
+                    stream.Read(new byte[4096], 0, 4096);
+                    byte[] page = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 13\r\n\r\n<html></html>");
+                    stream.Write(page, 0, page.Length);
+                }
+            });
+            using (new Station())
+            {
+                try
+                {
+                    FormMain form = Station.OpenMainWindow();
+                    AssertWap(form, "", "", Color.LightGray, "Not found WAP Or WAP connect timeout.");
+                    form.Close();
+                }
+                finally
+                {
+                    accessPoint.Stop();
+                }
             }
         }
     }
