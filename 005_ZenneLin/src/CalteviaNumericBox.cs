@@ -88,12 +88,12 @@ namespace ZenneLin
 							return;
 						break;
 					default:
-						// Letters a–f and A–F pass here whatever AllowHex is set to.
-						if( nChar >= 97 && nChar <=102 )
+						// Letters a–f and A–F pass only when AllowHex is set.
+						if( AllowHex && nChar >= 97 && nChar <=102 )
 						{
 							break;
 						}
-						else if( nChar >= 65 && nChar <= 70 )
+						else if( AllowHex && nChar >= 65 && nChar <= 70 )
 						{
 							break;
 						}

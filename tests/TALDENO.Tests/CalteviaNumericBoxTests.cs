@@ -36,7 +36,13 @@ namespace TALDENO.Tests
         [Fact]
         public void KeysPassDigitsAndHexLettersOnly()
         {
-            Assert.Equal("09afAF", new Box().Type("0g9a-f.AxF").Text);
+            Assert.Equal("09afAF", new Box { AllowHex = true }.Type("0g9a-f.AxF").Text);
+        }
+
+        [Fact]
+        public void HexLettersAreDroppedWithoutAllowHex()
+        {
+            Assert.Equal("09", new Box().Type("0g9a-f.AxF").Text);
         }
 
         [Fact]
