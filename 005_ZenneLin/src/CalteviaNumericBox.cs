@@ -180,6 +180,12 @@ namespace ZenneLin
 				{
 					Console.WriteLine(e.Message);		
 				}
+				catch( System.OverflowException )
+				{
+					// More digits than the type holds: a positive number that large is past MaxValue too
+					if( this.Text.IndexOf("-") < 0 )
+						this.Text = _MaxValue;
+				}
 			}
 		}
 

@@ -59,6 +59,12 @@ namespace TALDENO.Tests
         }
 
         [Fact]
+        public void TypingPastAnIntGivesMaxValue()
+        {
+            Assert.Equal("2147483647", new Box { MaxValue = "2147483647" }.Type("9999999999").Text);
+        }
+
+        [Fact]
         public void PasteKeepsTheDigitsBeforeTheFirstOtherCharacter()
         {
             Assert.Equal("45", new Box().PasteText("45x6").Text);
