@@ -133,14 +133,14 @@ namespace ZenneLin
 								// A disallowed or repeated dot or minus drops the whole paste.
 								if( !AllowDot  )
 									return;
-								if( this.Text.IndexOf(".") > -1 )
+								if( this.Text.IndexOf(".") > -1 || NewText.IndexOf(".") > -1 )
 									return;
 								NewText += c;
 								break;
 							case 45: //-
 								if( !AllowMinus )
 									return;
-								if( this.Text.IndexOf("-") > -1 )
+								if( this.Text.IndexOf("-") > -1 || NewText.IndexOf("-") > -1 )
 									return;
 								NewText += c;
 								break;
@@ -154,11 +154,11 @@ namespace ZenneLin
 				break;
 			}
 			// The limit is checked after the base call so that Text already holds the new
-			// character. With MaxValue "100", typing 5 after "12" gives "125", which is reset to
-			// "100".
+			// character or pasted text. With MaxValue "100", typing 5 after "12" gives "125",
+			// which is reset to "100".
 			base.WndProc( ref m );
 			//Set Max Value
-			if( m.Msg == 258 && _MaxValue!=null && _MaxValue.Length>0 && this.Text!="") //WM_CHAR
+			if( (m.Msg == 258 || m.Msg == 770) && _MaxValue!=null && _MaxValue.Length>0 && this.Text!="") //WM_CHAR, WM_PASTE
 			{
 				try{
 					if( AllowDot )
