@@ -88,12 +88,12 @@ namespace ZenneLin
 							return;
 						break;
 					default:
-						// Letters a–f and A–F pass here whatever AllowHex is set to.
-						if( nChar >= 97 && nChar <=102 )
+						// Letters a–f and A–F pass only when AllowHex is set.
+						if( AllowHex && nChar >= 97 && nChar <=102 )
 						{
 							break;
 						}
-						else if( nChar >= 65 && nChar <= 70 )
+						else if( AllowHex && nChar >= 65 && nChar <= 70 )
 						{
 							break;
 						}
@@ -133,14 +133,14 @@ namespace ZenneLin
 								// A disallowed or repeated dot or minus drops the whole paste.
 								if( !AllowDot  )
 									return;
-								if( this.Text.IndexOf(".") > -1 )
+								if( this.Text.IndexOf(".") > -1 || NewText.IndexOf(".") > -1 )
 									return;
 								NewText += c;
 								break;
 							case 45: //-
 								if( !AllowMinus )
 									return;
-								if( this.Text.IndexOf("-") > -1 )
+								if( this.Text.IndexOf("-") > -1 || NewText.IndexOf("-") > -1 )
 									return;
 								NewText += c;
 								break;
@@ -154,11 +154,11 @@ namespace ZenneLin
 				break;
 			}
 			// The limit is checked after the base call so that Text already holds the new
-			// character. With MaxValue "100", typing 5 after "12" gives "125", which is reset to
-			// "100".
+			// character or pasted text. With MaxValue "100", typing 5 after "12" gives "125",
+			// which is reset to "100".
 			base.WndProc( ref m );
 			//Set Max Value
-			if( m.Msg == 258 && _MaxValue!=null && _MaxValue.Length>0 && this.Text!="") //WM_CHAR
+			if( (m.Msg == 258 || m.Msg == 770) && _MaxValue!=null && _MaxValue.Length>0 && this.Text!="") //WM_CHAR, WM_PASTE
 			{
 				try{
 					if( AllowDot )
@@ -179,6 +179,12 @@ namespace ZenneLin
 				catch( System.FormatException e )
 				{
 					Console.WriteLine(e.Message);		
+				}
+				catch( System.OverflowException )
+				{
+					// More digits than the type holds: a positive number that large is past MaxValue too
+					if( this.Text.IndexOf("-") < 0 )
+						this.Text = _MaxValue;
 				}
 			}
 		}

@@ -36,7 +36,13 @@ namespace TALDENO.Tests
         [Fact]
         public void KeysPassDigitsAndHexLettersOnly()
         {
-            Assert.Equal("09afAF", new Box().Type("0g9a-f.AxF").Text);
+            Assert.Equal("09afAF", new Box { AllowHex = true }.Type("0g9a-f.AxF").Text);
+        }
+
+        [Fact]
+        public void HexLettersAreDroppedWithoutAllowHex()
+        {
+            Assert.Equal("09", new Box().Type("0g9a-f.AxF").Text);
         }
 
         [Fact]
@@ -50,6 +56,12 @@ namespace TALDENO.Tests
         {
             Assert.Equal("100", new Box { MaxValue = "100" }.Type("125").Text);
             Assert.Equal("2.5", new Box { MaxValue = "2.5", AllowDot = true }.Type("2.6").Text);
+        }
+
+        [Fact]
+        public void TypingPastAnIntGivesMaxValue()
+        {
+            Assert.Equal("2147483647", new Box { MaxValue = "2147483647" }.Type("9999999999").Text);
         }
 
         [Fact]
