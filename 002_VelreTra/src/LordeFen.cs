@@ -82,21 +82,27 @@ namespace VelreTra
 			parser.TextFieldType = FieldType.Delimited;
 			parser.SetDelimiters(new String[] {","});
 			bool isIn = false;
-			while (parser.EndOfData == false)
+			try
 			{
-				string[] line = parser.ReadFields();
-				if (line[0] == countryId)
+				while (parser.EndOfData == false)
 				{
-					// Ranges are inclusive at both ends. A row whose second or third field is not
-					// an integer makes int.Parse throw.
-					if (number >= int.Parse(line[1]) && number <= int.Parse(line[2]))
+					string[] line = parser.ReadFields();
+					if (line[0] == countryId)
 					{
-						isIn = true;
-						break;
+						// Ranges are inclusive at both ends. A row whose second or third field is not
+						// an integer makes int.Parse throw.
+						if (number >= int.Parse(line[1]) && number <= int.Parse(line[2]))
+						{
+							isIn = true;
+							break;
+						}
 					}
 				}
 			}
-			parser.Close();
+			finally
+			{
+				parser.Close();
+			}
 			return isIn;
 		}
 
