@@ -153,8 +153,14 @@ namespace ZenneLin
                 // locked between writes. If the open or write throws, the exception is only echoed
                 // to the debug output and logging carries on.
                 System.IO.StreamWriter fsw = new System.IO.StreamWriter(strLogFileName, true);
-                fsw.Write(WriteFormat(msg, lv));
-                fsw.Close();
+                try
+                {
+                    fsw.Write(WriteFormat(msg, lv));
+                }
+                finally
+                {
+                    fsw.Close();
+                }
             }
             catch (Exception ex)
             {
