@@ -34,15 +34,10 @@ namespace TALDENO.Tests
         }
 
         [Fact]
-        public void KeysPassDigitsAndHexLettersOnly()
-        {
-            Assert.Equal("09afAF", new Box { AllowHex = true }.Type("0g9a-f.AxF").Text);
-        }
-
-        [Fact]
-        public void HexLettersAreDroppedWithoutAllowHex()
+        public void KeysPassDigitsAndHexLettersOnlyWithAllowHex()
         {
             Assert.Equal("09", new Box().Type("0g9a-f.AxF").Text);
+            Assert.Equal("09afAF", new Box { AllowHex = true }.Type("0g9a-f.AxF").Text);
         }
 
         [Fact]
