@@ -28,8 +28,10 @@ namespace TALDENO
                 // country folder.
                 group = read<SettingGroupW>(SettingFileDir + @"\" + app.application.LastGroupName.get());
             }
-            catch (FileNotFoundException ex)
+            catch (Exception ex)
             {
+                // A missing file and a broken one (FieldAccessException from read) both fall back
+                // to the default group, as the other settings do.
                 Program.clsSysLogger.Write(ex.Message);
                 Program.clsSysLogger.Write("Group File Not Found : Create Empty Instance", CalteviaLogWriter.LogLevel.Warn);
                 group = new SettingGroupW();

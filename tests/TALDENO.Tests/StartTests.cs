@@ -55,6 +55,23 @@ namespace TALDENO.Tests
         }
 
         [Fact]
+        public void BrokenGroupFileFallsBackToTheDefaultGroup()
+        {
+            using (Station station = new Station())
+            {
+                File.WriteAllText(Path.Combine(station.Dir, "Setting", "CN", "M1_00.grp"), "<SettingGroupW><fileSystem>");
+                ManageApplication app = new ManageApplication(true);
+
+                ManageSetting setting = null;
+                Station.AnswerMessageBoxes(() => setting = new ManageSetting(app));
+
+                Assert.Equal("00.sys", setting.group.fileSystem);
+                Assert.Equal("00.sys", setting.system.fileName);
+                Assert.Equal("00.seq", setting.sequence.fileName);
+            }
+        }
+
+        [Fact]
         public void ClearStartUpClearsTheCountersOnlyAtStartUp()
         {
             using (new Station())
