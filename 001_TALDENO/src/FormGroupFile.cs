@@ -364,8 +364,8 @@ namespace TALDENO
 
             // Test counters are reset only when the application is set to clear on sequence change
             // and the saved sequence CRC differs from the live one; this must run before
-            // Program.clsMng is replaced below, or the comparison would be against the clone
-            // itself and never differ.
+            // Program.clsMng is replaced below, or the comparison would be against the saved
+            // sequence itself and never differ.
             if (Program.clsMngApp.application.ClearSetting == SettingApplicationW.CLEAR_SETTING.SEQUENCE &&
                 clsMngClone.sequence.CRC != Program.clsMng.sequence.CRC)
             {
@@ -377,11 +377,11 @@ namespace TALDENO
                 Program.clsMngApp.application.ExecuteTestCount.ERROR = 0;
             }
 
-            // From here on Program.clsMng is this same clone object, not a copy, so later edits in
-            // this dialog change the live settings directly until a new clone is made.
-            Program.clsMng = this.clsMngClone;
             Program.clsMngApp.application.LastGroupName.set(clsMngClone.group.fileName);
             Program.clsMngApp.application.LastModuleName.set(cmbModule.Items[cmbModule.SelectedIndex].ToString());
+            // The live settings are loaded from the group just saved, not taken as this clone
+            // object, so later edits in this dialog stay in the clone until the next save.
+            Program.clsMng = new ManageSetting(Program.clsMngApp);
             Program.clsMngApp.write<SettingApplicationW>(Program.clsMngApp.settingApplicationFilePath, Program.clsMngApp.application);
 
             //グループファイル名を文言化

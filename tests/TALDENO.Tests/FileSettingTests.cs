@@ -23,6 +23,12 @@ namespace TALDENO.Tests
             return form.Controls.Find(name, true)[0];
         }
 
+        private static ManageSetting CloneOf(FormGroupFile form)
+        {
+            return (ManageSetting)typeof(FormGroupFile)
+                .GetField("clsMngClone", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
         /// <summary>
         /// Accepts the proposed file name, types a wrong password, and closes message boxes.
         /// </summary>
@@ -76,7 +82,28 @@ namespace TALDENO.Tests
                 Assert.Equal("M1_01.grp", saved.LastGroupName.get());
                 Assert.Equal(0, saved.ExecuteTestCount.TOTAL);
                 Assert.Equal(0, saved.ExecuteTestCount.OK);
-                Assert.Same(clone, Program.clsMng);
+                Assert.Equal("M1_01.grp", Program.clsMng.group.fileName);
+                form.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void EditsAfterAGroupSaveStayOffTheLiveSettings()
+        {
+            using (new Station())
+            {
+                FormMain main = Station.OpenMainWindow();
+                FormGroupFile form = new FormGroupFile();
+                form.Show();
+                AnswerDialogs(() => Call(form, "btnSaveFile_Click"));
+
+                ManageSetting clone = CloneOf(form);
+                clone.sequence.Sequence.SendData = true;
+                clone.sequence.CRC = clone.sequence.calcCrc();
+
+                Assert.False(Program.clsMng.sequence.Sequence.SendData);
+                Assert.NotEqual(clone.sequence.CRC, Program.clsMng.sequence.CRC);
                 form.Close();
                 main.Close();
             }
