@@ -204,9 +204,13 @@ namespace TALDENO
             string filePath = fileOpen(Program.clsMngApp.extensionGroup);
             if (filePath.Length !=0)
             {
-                // On a cancelled dialog filePath is empty and the current group is kept, but the
-                // reload below still runs and discards unsaved edits.
                 this.clsMngClone.group = this.clsMngClone.read<SettingGroupW>(filePath);
+            }
+            else
+            {
+                // On a cancelled dialog filePath is empty; the clone is not rebuilt, so unsaved
+                // edits are kept.
+                return;
             }
 
             //グループファイル名を文言化

@@ -30,7 +30,8 @@ namespace TALDENO.Tests
         }
 
         /// <summary>
-        /// Accepts the proposed file name, types a wrong password, and closes message boxes.
+        /// Accepts the proposed file name, types a wrong password, and closes message boxes and
+        /// file dialogs.
         /// </summary>
         private static void AnswerDialogs(Action action)
         {
@@ -46,7 +47,7 @@ namespace TALDENO.Tests
                         Find(form, "txtPassword").Text = "0000";
                         ((Button)Find(form, "btnOK")).PerformClick();
                     }
-                    else if (form.GetType().Name.Contains("MessageBox")) form.Close();
+                    else if (form.GetType().Name.Contains("MessageBox") || form.GetType().Name == "DialogForm") form.Close();
                     else continue;
                     return;
                 }
@@ -104,6 +105,23 @@ namespace TALDENO.Tests
 
                 Assert.False(Program.clsMng.sequence.Sequence.SendData);
                 Assert.NotEqual(clone.sequence.CRC, Program.clsMng.sequence.CRC);
+                form.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void CancelledGroupOpenKeepsTheUnsavedEdits()
+        {
+            using (new Station())
+            {
+                FormMain main = Station.OpenMainWindow();
+                FormGroupFile form = new FormGroupFile();
+                form.Show();
+                CloneOf(form).sequence.Sequence.SendData = true;
+                AnswerDialogs(() => Call(form, "btnFileOpenGrp_Click"));
+
+                Assert.True(CloneOf(form).sequence.Sequence.SendData);
                 form.Close();
                 main.Close();
             }
