@@ -204,7 +204,16 @@ namespace TALDENO
             string filePath = fileOpen(Program.clsMngApp.extensionGroup);
             if (filePath.Length !=0)
             {
-                this.clsMngClone.group = this.clsMngClone.read<SettingGroupW>(filePath);
+                try
+                {
+                    this.clsMngClone.group = this.clsMngClone.read<SettingGroupW>(filePath);
+                }
+                catch (Exception ex)
+                {
+                    // read has shown the error; the clone and its unsaved edits are kept.
+                    Program.clsSysLogger.Write(ex.Message, CalteviaLogWriter.LogLevel.ERROR);
+                    return;
+                }
             }
             else
             {
@@ -263,10 +272,17 @@ namespace TALDENO
 
         private void btnFileOpenSequence_Click(object sender, EventArgs e)
         {
-            string filePath = fileOpen(Program.clsMngApp.extensionSeq);
-            if (filePath.Length != 0)
+            try
             {
-                this.clsMngClone.sequence = this.clsMngClone.read<SettingSequenceW>(filePath);
+                string filePath = fileOpen(Program.clsMngApp.extensionSeq);
+                if (filePath.Length != 0)
+                {
+                    this.clsMngClone.sequence = this.clsMngClone.read<SettingSequenceW>(filePath);
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.clsSysLogger.Write(ex.Message, CalteviaLogWriter.LogLevel.ERROR);
             }
             lblFileNameSequence.Text = Program.clsMngApp.settingGroupFilesDir + "\\" + 
                 ((SettingBaseTmp)clsMngClone.sequence).fileName;
@@ -275,11 +291,18 @@ namespace TALDENO
 
         private void btnFileOpenParameter_Click(object sender, EventArgs e)
         {
-            string filePath = fileOpen(Program.clsMngApp.extensionParam);
-            if (filePath.Length != 0)
+            try
             {
-                this.clsMngClone.parameter = this.clsMngClone.read<SettingParameterW>(filePath);
+                string filePath = fileOpen(Program.clsMngApp.extensionParam);
+                if (filePath.Length != 0)
+                {
+                    this.clsMngClone.parameter = this.clsMngClone.read<SettingParameterW>(filePath);
 
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.clsSysLogger.Write(ex.Message, CalteviaLogWriter.LogLevel.ERROR);
             }
             lblFileNameParameter.Text = Program.clsMngApp.settingGroupFilesDir + "\\" + 
                 ((SettingBaseTmp)clsMngClone.parameter).fileName;
@@ -287,10 +310,17 @@ namespace TALDENO
 
         private void btnFileOpenTimeout_Click(object sender, EventArgs e)
         {
-            string filePath = fileOpen(Program.clsMngApp.extensionTimeout);
-            if (filePath.Length != 0)
+            try
             {
-                this.clsMngClone.timeout = this.clsMngClone.read<SettingTimeoutW>(filePath);
+                string filePath = fileOpen(Program.clsMngApp.extensionTimeout);
+                if (filePath.Length != 0)
+                {
+                    this.clsMngClone.timeout = this.clsMngClone.read<SettingTimeoutW>(filePath);
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.clsSysLogger.Write(ex.Message, CalteviaLogWriter.LogLevel.ERROR);
             }
             lblFileNameTimeout.Text = Program.clsMngApp.settingGroupFilesDir + "\\" + 
                 ((SettingBaseTmp)clsMngClone.timeout).fileName;

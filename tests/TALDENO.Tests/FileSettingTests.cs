@@ -23,6 +23,15 @@ namespace TALDENO.Tests
             return form.Controls.Find(name, true)[0];
         }
 
+        private static System.Collections.Generic.IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is T) yield return (T)control;
+                foreach (T inner in All<T>(control)) yield return inner;
+            }
+        }
+
         private static ManageSetting CloneOf(FormGroupFile form)
         {
             return (ManageSetting)typeof(FormGroupFile)
@@ -30,10 +39,10 @@ namespace TALDENO.Tests
         }
 
         /// <summary>
-        /// Accepts the proposed file name, types a wrong password, and closes message boxes and
-        /// file dialogs.
+        /// Accepts the proposed file name, types a wrong password, and closes message boxes; a
+        /// file dialog opens openFile, or is cancelled when it is null.
         /// </summary>
-        private static void AnswerDialogs(Action action)
+        private static void AnswerDialogs(Action action, string openFile = null)
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -46,6 +55,13 @@ namespace TALDENO.Tests
                     {
                         Find(form, "txtPassword").Text = "0000";
                         ((Button)Find(form, "btnOK")).PerformClick();
+                    }
+                    else if (form.GetType().Name == "DialogForm" && openFile != null)
+                    {
+                        foreach (ComboBox box in All<ComboBox>(form))
+                            if (box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = openFile;
+                        foreach (Button button in All<Button>(form))
+                            if (button.Text.Contains("Open")) button.PerformClick();
                     }
                     else if (form.GetType().Name.Contains("MessageBox") || form.GetType().Name == "DialogForm") form.Close();
                     else continue;
@@ -122,6 +138,24 @@ namespace TALDENO.Tests
                 AnswerDialogs(() => Call(form, "btnFileOpenGrp_Click"));
 
                 Assert.True(CloneOf(form).sequence.Sequence.SendData);
+                form.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void BrokenSequenceFileOpenedKeepsTheDialogAndItsSequence()
+        {
+            using (Station station = new Station())
+            {
+                string broken = Path.Combine(station.Dir, "Setting", "CN", "05.seq");
+                File.WriteAllText(broken, "<SettingSequenceW><Sequence>");
+                FormMain main = Station.OpenMainWindow();
+                FormGroupFile form = new FormGroupFile();
+                form.Show();
+                AnswerDialogs(() => Call(form, "btnFileOpenSequence_Click"), broken);
+
+                Assert.Equal("00.seq", CloneOf(form).sequence.fileName);
                 form.Close();
                 main.Close();
             }
