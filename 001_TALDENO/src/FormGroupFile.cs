@@ -204,9 +204,22 @@ namespace TALDENO
             string filePath = fileOpen(Program.clsMngApp.extensionGroup);
             if (filePath.Length !=0)
             {
-                // On a cancelled dialog filePath is empty and the current group is kept, but the
-                // reload below still runs and discards unsaved edits.
-                this.clsMngClone.group = this.clsMngClone.read<SettingGroupW>(filePath);
+                try
+                {
+                    this.clsMngClone.group = this.clsMngClone.read<SettingGroupW>(filePath);
+                }
+                catch (Exception ex)
+                {
+                    // read has shown the error; the clone and its unsaved edits are kept.
+                    Program.clsSysLogger.Write(ex.Message, CalteviaLogWriter.LogLevel.ERROR);
+                    return;
+                }
+            }
+            else
+            {
+                // On a cancelled dialog filePath is empty; the clone is not rebuilt, so unsaved
+                // edits are kept.
+                return;
             }
 
             //グループファイル名を文言化
@@ -259,10 +272,17 @@ namespace TALDENO
 
         private void btnFileOpenSequence_Click(object sender, EventArgs e)
         {
-            string filePath = fileOpen(Program.clsMngApp.extensionSeq);
-            if (filePath.Length != 0)
+            try
             {
-                this.clsMngClone.sequence = this.clsMngClone.read<SettingSequenceW>(filePath);
+                string filePath = fileOpen(Program.clsMngApp.extensionSeq);
+                if (filePath.Length != 0)
+                {
+                    this.clsMngClone.sequence = this.clsMngClone.read<SettingSequenceW>(filePath);
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.clsSysLogger.Write(ex.Message, CalteviaLogWriter.LogLevel.ERROR);
             }
             lblFileNameSequence.Text = Program.clsMngApp.settingGroupFilesDir + "\\" + 
                 ((SettingBaseTmp)clsMngClone.sequence).fileName;
@@ -271,11 +291,18 @@ namespace TALDENO
 
         private void btnFileOpenParameter_Click(object sender, EventArgs e)
         {
-            string filePath = fileOpen(Program.clsMngApp.extensionParam);
-            if (filePath.Length != 0)
+            try
             {
-                this.clsMngClone.parameter = this.clsMngClone.read<SettingParameterW>(filePath);
+                string filePath = fileOpen(Program.clsMngApp.extensionParam);
+                if (filePath.Length != 0)
+                {
+                    this.clsMngClone.parameter = this.clsMngClone.read<SettingParameterW>(filePath);
 
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.clsSysLogger.Write(ex.Message, CalteviaLogWriter.LogLevel.ERROR);
             }
             lblFileNameParameter.Text = Program.clsMngApp.settingGroupFilesDir + "\\" + 
                 ((SettingBaseTmp)clsMngClone.parameter).fileName;
@@ -283,10 +310,17 @@ namespace TALDENO
 
         private void btnFileOpenTimeout_Click(object sender, EventArgs e)
         {
-            string filePath = fileOpen(Program.clsMngApp.extensionTimeout);
-            if (filePath.Length != 0)
+            try
             {
-                this.clsMngClone.timeout = this.clsMngClone.read<SettingTimeoutW>(filePath);
+                string filePath = fileOpen(Program.clsMngApp.extensionTimeout);
+                if (filePath.Length != 0)
+                {
+                    this.clsMngClone.timeout = this.clsMngClone.read<SettingTimeoutW>(filePath);
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.clsSysLogger.Write(ex.Message, CalteviaLogWriter.LogLevel.ERROR);
             }
             lblFileNameTimeout.Text = Program.clsMngApp.settingGroupFilesDir + "\\" + 
                 ((SettingBaseTmp)clsMngClone.timeout).fileName;
@@ -364,8 +398,8 @@ namespace TALDENO
 
             // Test counters are reset only when the application is set to clear on sequence change
             // and the saved sequence CRC differs from the live one; this must run before
-            // Program.clsMng is replaced below, or the comparison would be against the clone
-            // itself and never differ.
+            // Program.clsMng is replaced below, or the comparison would be against the saved
+            // sequence itself and never differ.
             if (Program.clsMngApp.application.ClearSetting == SettingApplicationW.CLEAR_SETTING.SEQUENCE &&
                 clsMngClone.sequence.CRC != Program.clsMng.sequence.CRC)
             {
@@ -377,11 +411,11 @@ namespace TALDENO
                 Program.clsMngApp.application.ExecuteTestCount.ERROR = 0;
             }
 
-            // From here on Program.clsMng is this same clone object, not a copy, so later edits in
-            // this dialog change the live settings directly until a new clone is made.
-            Program.clsMng = this.clsMngClone;
             Program.clsMngApp.application.LastGroupName.set(clsMngClone.group.fileName);
             Program.clsMngApp.application.LastModuleName.set(cmbModule.Items[cmbModule.SelectedIndex].ToString());
+            // The live settings are loaded from the group just saved, not taken as this clone
+            // object, so later edits in this dialog stay in the clone until the next save.
+            Program.clsMng = new ManageSetting(Program.clsMngApp);
             Program.clsMngApp.write<SettingApplicationW>(Program.clsMngApp.settingApplicationFilePath, Program.clsMngApp.application);
 
             //グループファイル名を文言化

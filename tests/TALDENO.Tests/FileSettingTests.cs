@@ -23,10 +23,26 @@ namespace TALDENO.Tests
             return form.Controls.Find(name, true)[0];
         }
 
+        private static System.Collections.Generic.IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is T) yield return (T)control;
+                foreach (T inner in All<T>(control)) yield return inner;
+            }
+        }
+
+        private static ManageSetting CloneOf(FormGroupFile form)
+        {
+            return (ManageSetting)typeof(FormGroupFile)
+                .GetField("clsMngClone", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
         /// <summary>
-        /// Accepts the proposed file name, types a wrong password, and closes message boxes.
+        /// Accepts the proposed file name, types a wrong password, and closes message boxes; a
+        /// file dialog opens openFile, or is cancelled when it is null.
         /// </summary>
-        private static void AnswerDialogs(Action action)
+        private static void AnswerDialogs(Action action, string openFile = null)
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -40,7 +56,14 @@ namespace TALDENO.Tests
                         Find(form, "txtPassword").Text = "0000";
                         ((Button)Find(form, "btnOK")).PerformClick();
                     }
-                    else if (form.GetType().Name.Contains("MessageBox")) form.Close();
+                    else if (form.GetType().Name == "DialogForm" && openFile != null)
+                    {
+                        foreach (ComboBox box in All<ComboBox>(form))
+                            if (box.DropDownStyle == ComboBoxStyle.DropDown) box.Text = openFile;
+                        foreach (Button button in All<Button>(form))
+                            if (button.Text.Contains("Open")) button.PerformClick();
+                    }
+                    else if (form.GetType().Name.Contains("MessageBox") || form.GetType().Name == "DialogForm") form.Close();
                     else continue;
                     return;
                 }
@@ -76,7 +99,63 @@ namespace TALDENO.Tests
                 Assert.Equal("M1_01.grp", saved.LastGroupName.get());
                 Assert.Equal(0, saved.ExecuteTestCount.TOTAL);
                 Assert.Equal(0, saved.ExecuteTestCount.OK);
-                Assert.Same(clone, Program.clsMng);
+                Assert.Equal("M1_01.grp", Program.clsMng.group.fileName);
+                form.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void EditsAfterAGroupSaveStayOffTheLiveSettings()
+        {
+            using (new Station())
+            {
+                FormMain main = Station.OpenMainWindow();
+                FormGroupFile form = new FormGroupFile();
+                form.Show();
+                AnswerDialogs(() => Call(form, "btnSaveFile_Click"));
+
+                ManageSetting clone = CloneOf(form);
+                clone.sequence.Sequence.SendData = true;
+                clone.sequence.CRC = clone.sequence.calcCrc();
+
+                Assert.False(Program.clsMng.sequence.Sequence.SendData);
+                Assert.NotEqual(clone.sequence.CRC, Program.clsMng.sequence.CRC);
+                form.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void CancelledGroupOpenKeepsTheUnsavedEdits()
+        {
+            using (new Station())
+            {
+                FormMain main = Station.OpenMainWindow();
+                FormGroupFile form = new FormGroupFile();
+                form.Show();
+                CloneOf(form).sequence.Sequence.SendData = true;
+                AnswerDialogs(() => Call(form, "btnFileOpenGrp_Click"));
+
+                Assert.True(CloneOf(form).sequence.Sequence.SendData);
+                form.Close();
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void BrokenSequenceFileOpenedKeepsTheDialogAndItsSequence()
+        {
+            using (Station station = new Station())
+            {
+                string broken = Path.Combine(station.Dir, "Setting", "CN", "05.seq");
+                File.WriteAllText(broken, "<SettingSequenceW><Sequence>");
+                FormMain main = Station.OpenMainWindow();
+                FormGroupFile form = new FormGroupFile();
+                form.Show();
+                AnswerDialogs(() => Call(form, "btnFileOpenSequence_Click"), broken);
+
+                Assert.Equal("00.seq", CloneOf(form).sequence.fileName);
                 form.Close();
                 main.Close();
             }
