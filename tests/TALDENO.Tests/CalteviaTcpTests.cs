@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using VelreTra;
 using Xunit;
 
@@ -66,14 +67,31 @@ namespace TALDENO.Tests
         });
 
         [Fact]
-        public void SimpleSendGivesEmptyWhenTheDeviceHasClosed() => Run((tcp, port) =>
+        public void SimpleSendWaitsForTheWholeReplyWrittenInTwoParts() => Run((tcp, port) =>
+        {
+            using (TcpClient device = new TcpClient())
+            {
+                NetworkStream stream = Connect(tcp, device, port);
+                string body = "0101" + "03" + "002";
+                byte[] answer = Encoding.ASCII.GetBytes(BsCalc.CalcCheckSum(body) + body);
+                stream.Write(answer, 0, 5);
+                Task.Delay(300).ContinueWith(t => stream.Write(answer, 5, answer.Length - 5));
+
+                string response;
+                Assert.True(tcp.SimpleSend("0101", out response));
+                Assert.Equal(BsCalc.CalcCheckSum(body) + body, response);
+            }
+        });
+
+        [Fact]
+        public void SimpleSendFailsWhenTheDeviceHasClosed() => Run((tcp, port) =>
         {
             using (TcpClient device = new TcpClient())
             {
                 Connect(tcp, device, port);
                 device.Client.Shutdown(SocketShutdown.Send);
                 string response;
-                Assert.True(tcp.SimpleSend("0101", out response));
+                Assert.False(tcp.SimpleSend("0101", out response));
                 Assert.Equal("", response);
             }
         });

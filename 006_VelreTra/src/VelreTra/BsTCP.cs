@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -91,6 +92,7 @@ namespace VelreTra
 
             // 受信(ブロック)、ブロック解除後で、
             //      IOException : 受信タイムアウト
+            //      0バイト受信 : 相手が切断、受信未完了
             //      それ以外 : 受信完了
             try
             {
@@ -98,10 +100,17 @@ namespace VelreTra
                 // false.
                 nwStream.ReadTimeout = READ_TIMEOUT;
                 clearReadBuffer();
-                // One Read call returns whatever has arrived, up to 522 bytes, so a longer or
-                // split reply comes back in part. If the peer closes, n is 0 and the result is an
-                // empty string with true.
-                int n = nwStream.Read(ReadBuffer, 0, ReadBuffer.Length);
+                // Reads until the whole frame is in, however it is split: the 8 characters
+                // [checksum 2][code 4][length 2], then the data of that hex length (at most 255,
+                // so the frame fits the buffer). A length that is not hex ends the frame there,
+                // for CalcCheckResponse to refuse. If the peer closes first, false is returned.
+                int n = 0, iLength = 8, iDataLength, iRead;
+                while (n < iLength)
+                {
+                    if ((iRead = nwStream.Read(ReadBuffer, n, iLength - n)) == 0) return false;
+                    n += iRead;
+                    if (n == 8 && int.TryParse(ascii.GetString(ReadBuffer, 6, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out iDataLength)) iLength += iDataLength;
+                }
                 response = ascii.GetString(ReadBuffer, 0, n);
                 return true;
             }
