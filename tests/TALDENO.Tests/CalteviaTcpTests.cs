@@ -120,5 +120,24 @@ namespace TALDENO.Tests
             // the listening thread has ended and the port is free again
             Assert.True(tcp.Start("127.0.0.1", port));
         });
+
+        [Fact]
+        public void StopReturnsWhenTheDeviceConnectsJustBeforeIt()
+        {
+            BsTCP tcp = new BsTCP { LISTEN_LOOP_WAIT = 1000, THREAD_END_LOOP_WAIT = 10 };
+            int port = FreePort();
+            using (TcpClient device = new TcpClient())
+            {
+                Assert.True(tcp.Start("127.0.0.1", port));
+                // the listener has polled once and sleeps; the device connects, then Stop comes
+                Thread.Sleep(200);
+                device.Connect(IPAddress.Loopback, port);
+                bool stopped = false;
+                Thread stop = new Thread(() => stopped = tcp.Stop()) { IsBackground = true };
+                stop.Start();
+                Assert.True(stop.Join(5000));
+                Assert.True(stopped);
+            }
+        }
     }
 }

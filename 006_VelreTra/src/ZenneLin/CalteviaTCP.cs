@@ -31,10 +31,10 @@ namespace ZenneLin
 
         protected NetworkStream nwStream;
 
-        private bool bListenerCancel;   // Listen Thread 用
+        private volatile bool bListenerCancel;   // Listen Thread 用
 
-        private bool bIsThreadAlive;
-        private bool bIsConnect;        // 接続されたか調べる用
+        private volatile bool bIsThreadAlive;
+        private volatile bool bIsConnect;        // 接続されたか調べる用
 
         private Thread threadListen;
 
@@ -181,9 +181,10 @@ namespace ZenneLin
                 this.bListenerCancel = true;
 
                 System.Diagnostics.Debug.WriteLine("Stop Wait Listener Thread.");
-                // Spins in steps of THREAD_END_LOOP_WAIT until Listen sees the cancel flag, so
-                // Stop blocks for up to about one LISTEN_LOOP_WAIT.
-                while (this.bIsThreadAlive)
+                // Spins in steps of THREAD_END_LOOP_WAIT until Listen sees the cancel flag or has
+                // accepted a client that came just before it, so Stop blocks for up to about one
+                // LISTEN_LOOP_WAIT.
+                while (this.bIsThreadAlive && this.bIsConnect == false)
                 {
                     System.Diagnostics.Debug.Write(".");
                     Thread.Sleep(THREAD_END_LOOP_WAIT);
