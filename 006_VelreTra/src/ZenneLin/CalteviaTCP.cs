@@ -72,14 +72,12 @@ namespace ZenneLin
 
         protected void clearReadBuffer()
         {
-            // Array.Initialize on a byte array does not zero its elements, so this leaves the old
-            // contents in place.
-            this.byteReadBuffer.Initialize();
+            Array.Clear(this.byteReadBuffer, 0, this.byteReadBuffer.Length);
         }
 
         protected void clearSendBuffer()
         {
-            this.byteSendBuffer.Initialize();
+            Array.Clear(this.byteSendBuffer, 0, this.byteSendBuffer.Length);
         }
 
 
