@@ -154,8 +154,8 @@ namespace ZenneLin
                     catch (SocketException e)
                     {
                         System.Diagnostics.Debug.WriteLine(e.Message);
-                        // The listener may already have been created; its socket stays open until
-                        // Stop or the finalizer calls endTcpListener.
+                        // A listener that could not start is stopped, so no socket stays open.
+                        if (this.tcpListener != null) this.tcpListener.Stop();
                         this.bIsThreadAlive = false;
                     }
                 }
