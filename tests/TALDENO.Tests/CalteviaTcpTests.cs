@@ -139,5 +139,15 @@ namespace TALDENO.Tests
                 Assert.True(stopped);
             }
         }
+
+        [Fact]
+        public void StopReturnsAfterAStartWithAPortOutOfRange()
+        {
+            BsTCP tcp = new BsTCP { LISTEN_LOOP_WAIT = 10, THREAD_END_LOOP_WAIT = 10 };
+            Assert.False(tcp.Start("127.0.0.1", 70000));
+            Thread stop = new Thread(() => tcp.Stop()) { IsBackground = true };
+            stop.Start();
+            Assert.True(stop.Join(5000));
+        }
     }
 }

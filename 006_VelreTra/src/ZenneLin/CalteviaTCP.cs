@@ -151,10 +151,11 @@ namespace ZenneLin
 
                         ret = true;
                     }
-                    catch (SocketException e)
+                    catch (Exception e)
                     {
                         System.Diagnostics.Debug.WriteLine(e.Message);
-                        // A listener that could not start is stopped, so no socket stays open.
+                        // A port out of range throws here as well, and a listener that could not
+                        // start is stopped, so no socket stays open and Stop does not wait.
                         if (this.tcpListener != null) this.tcpListener.Stop();
                         this.bIsThreadAlive = false;
                     }
