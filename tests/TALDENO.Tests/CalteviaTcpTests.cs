@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using VelreTra;
 using Xunit;
 
@@ -66,14 +67,31 @@ namespace TALDENO.Tests
         });
 
         [Fact]
-        public void SimpleSendGivesEmptyWhenTheDeviceHasClosed() => Run((tcp, port) =>
+        public void SimpleSendWaitsForTheWholeReplyWrittenInTwoParts() => Run((tcp, port) =>
+        {
+            using (TcpClient device = new TcpClient())
+            {
+                NetworkStream stream = Connect(tcp, device, port);
+                string body = "0101" + "03" + "002";
+                byte[] answer = Encoding.ASCII.GetBytes(BsCalc.CalcCheckSum(body) + body);
+                stream.Write(answer, 0, 5);
+                Task.Delay(300).ContinueWith(t => stream.Write(answer, 5, answer.Length - 5));
+
+                string response;
+                Assert.True(tcp.SimpleSend("0101", out response));
+                Assert.Equal(BsCalc.CalcCheckSum(body) + body, response);
+            }
+        });
+
+        [Fact]
+        public void SimpleSendFailsWhenTheDeviceHasClosed() => Run((tcp, port) =>
         {
             using (TcpClient device = new TcpClient())
             {
                 Connect(tcp, device, port);
                 device.Client.Shutdown(SocketShutdown.Send);
                 string response;
-                Assert.True(tcp.SimpleSend("0101", out response));
+                Assert.False(tcp.SimpleSend("0101", out response));
                 Assert.Equal("", response);
             }
         });
@@ -102,5 +120,34 @@ namespace TALDENO.Tests
             // the listening thread has ended and the port is free again
             Assert.True(tcp.Start("127.0.0.1", port));
         });
+
+        [Fact]
+        public void StopReturnsWhenTheDeviceConnectsJustBeforeIt()
+        {
+            BsTCP tcp = new BsTCP { LISTEN_LOOP_WAIT = 1000, THREAD_END_LOOP_WAIT = 10 };
+            int port = FreePort();
+            using (TcpClient device = new TcpClient())
+            {
+                Assert.True(tcp.Start("127.0.0.1", port));
+                // the listener has polled once and sleeps; the device connects, then Stop comes
+                Thread.Sleep(200);
+                device.Connect(IPAddress.Loopback, port);
+                bool stopped = false;
+                Thread stop = new Thread(() => stopped = tcp.Stop()) { IsBackground = true };
+                stop.Start();
+                Assert.True(stop.Join(5000));
+                Assert.True(stopped);
+            }
+        }
+
+        [Fact]
+        public void StopReturnsAfterAStartWithAPortOutOfRange()
+        {
+            BsTCP tcp = new BsTCP { LISTEN_LOOP_WAIT = 10, THREAD_END_LOOP_WAIT = 10 };
+            Assert.False(tcp.Start("127.0.0.1", 70000));
+            Thread stop = new Thread(() => tcp.Stop()) { IsBackground = true };
+            stop.Start();
+            Assert.True(stop.Join(5000));
+        }
     }
 }

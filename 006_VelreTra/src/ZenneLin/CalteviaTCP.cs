@@ -31,10 +31,10 @@ namespace ZenneLin
 
         protected NetworkStream nwStream;
 
-        private bool bListenerCancel;   // Listen Thread 用
+        private volatile bool bListenerCancel;   // Listen Thread 用
 
-        private bool bIsThreadAlive;
-        private bool bIsConnect;        // 接続されたか調べる用
+        private volatile bool bIsThreadAlive;
+        private volatile bool bIsConnect;        // 接続されたか調べる用
 
         private Thread threadListen;
 
@@ -72,14 +72,12 @@ namespace ZenneLin
 
         protected void clearReadBuffer()
         {
-            // Array.Initialize on a byte array does not zero its elements, so this leaves the old
-            // contents in place.
-            this.byteReadBuffer.Initialize();
+            Array.Clear(this.byteReadBuffer, 0, this.byteReadBuffer.Length);
         }
 
         protected void clearSendBuffer()
         {
-            this.byteSendBuffer.Initialize();
+            Array.Clear(this.byteSendBuffer, 0, this.byteSendBuffer.Length);
         }
 
 
@@ -153,11 +151,12 @@ namespace ZenneLin
 
                         ret = true;
                     }
-                    catch (SocketException e)
+                    catch (Exception e)
                     {
                         System.Diagnostics.Debug.WriteLine(e.Message);
-                        // The listener may already have been created; its socket stays open until
-                        // Stop or the finalizer calls endTcpListener.
+                        // A port out of range throws here as well, and a listener that could not
+                        // start is stopped, so no socket stays open and Stop does not wait.
+                        if (this.tcpListener != null) this.tcpListener.Stop();
                         this.bIsThreadAlive = false;
                     }
                 }
@@ -181,9 +180,10 @@ namespace ZenneLin
                 this.bListenerCancel = true;
 
                 System.Diagnostics.Debug.WriteLine("Stop Wait Listener Thread.");
-                // Spins in steps of THREAD_END_LOOP_WAIT until Listen sees the cancel flag, so
-                // Stop blocks for up to about one LISTEN_LOOP_WAIT.
-                while (this.bIsThreadAlive)
+                // Spins in steps of THREAD_END_LOOP_WAIT until Listen sees the cancel flag or has
+                // accepted a client that came just before it, so Stop blocks for up to about one
+                // LISTEN_LOOP_WAIT.
+                while (this.bIsThreadAlive && this.bIsConnect == false)
                 {
                     System.Diagnostics.Debug.Write(".");
                     Thread.Sleep(THREAD_END_LOOP_WAIT);
